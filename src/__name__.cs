@@ -1,0 +1,850 @@
+using System;
+using System.Collections.Generic;
+using System.Runtime.InteropServices;
+using System.ServiceModel.Dispatcher;
+using System.ServiceModel.Description;
+using System.ServiceModel.Channels;
+using System.ServiceModel;
+
+namespace LanleTix
+{
+    [StructLayout(LayoutKind.Explicit)]
+    struct TExtensionData
+    {
+        [FieldOffset(0)] internal Int32 ServerTime; 
+    };
+
+    [StructLayout(LayoutKind.Explicit, Size = 4)]
+    struct TExtensionDataObject
+    {
+        [FieldOffset(0)] internal Int32 ServerTime; 
+    };
+
+
+
+    /// <summary>
+    /// The layout uses fixed offsets that assume 4-byte pointers, so it matches the native reader
+    /// only in a 32-bit process.
+    /// </summary>
+    [StructLayout(LayoutKind.Explicit, Size = 16)]
+    struct TSearchFacet
+    {
+        [FieldOffset(0)] internal TExtensionData ExtensionData;
+        [FieldOffset(4)] internal IntPtr CodeValue;
+        [FieldOffset(8)] internal IntPtr Entries;
+        [FieldOffset(12)] internal IntPtr Name;
+    }
+
+    /// <summary>
+    /// The double sits at offset 8 so it is 8-byte aligned; the native record must use the same
+    /// offsets, for 20 bytes in all.
+    /// </summary>
+    [StructLayout(LayoutKind.Explicit, Size = 20)]
+    struct TElectronicAddress
+    {
+        [FieldOffset(0)] internal TExtensionDataObject ExtensionData;
+        [FieldOffset(4)] internal IntPtr Address;
+        [FieldOffset(8)] internal double LastChanged;
+        [FieldOffset(16)] internal IntPtr TypeCodeValue;
+    }
+
+    [StructLayout(LayoutKind.Explicit, Size = 20)]
+    struct TCode
+    {
+        [FieldOffset(0)] internal TExtensionDataObject ExtensionData;
+        [FieldOffset(4)] internal IntPtr CodeText;
+        [FieldOffset(8)] internal IntPtr CodeValue;
+        [FieldOffset(12)] internal Int32 OID;
+        [FieldOffset(16)] internal IntPtr SimpleType;
+    }
+
+    /// <summary>
+    /// PostalCode is passed as a 32-bit integer, so any leading zeros are not kept.
+    /// </summary>
+    [StructLayout(LayoutKind.Explicit, Size = 36)]
+    struct TPhysicalAddress
+    {
+        [FieldOffset(0)] internal TExtensionDataObject ExtensionData;
+        [FieldOffset(4)] internal IntPtr City;
+        [FieldOffset(8)] internal IntPtr Description;
+        [FieldOffset(12)] internal double LastChanged;
+        [FieldOffset(20)] internal Int32 PostalCode;
+        [FieldOffset(24)] internal IntPtr Postbox;
+        [FieldOffset(28)] internal IntPtr StreetAddress;
+        [FieldOffset(32)] internal IntPtr TypeCodeValue;
+    }
+
+    struct TTestowy
+    {
+        internal Int32 TotalResults;
+        internal Int32 TotalResultsx10;
+    }
+
+    /// <summary>
+    /// No Size is given, so the size comes from the last field: 16 plus one pointer.
+    /// </summary>
+    [StructLayout(LayoutKind.Explicit)]
+    struct TSearchResultFacetEntry
+    {
+        [FieldOffset(0)] internal TExtensionData ExtensionData;
+        [FieldOffset(4)] internal Int32 Hits;
+        [FieldOffset(8)] internal IntPtr Text;
+        [FieldOffset(12)] internal IntPtr TypeVal;
+        [FieldOffset(16)] internal IntPtr Value;
+    };
+
+
+    // prosta klasa skonstruowana w celu przetestowania problemu w zakresie odpowiedzi serwera i przesyłanych typów danych
+    [ComVisible(true), 
+    ClassInterface(ClassInterfaceType.None)]
+    [StructLayout(LayoutKind.Auto, CharSet = CharSet.Auto)]
+
+    // Communication  Register: AR bez AdressRegister
+    internal class AdresseReg
+    {
+        /// <summary>
+        /// Shared by all static entry points and replaced each time an AdresseReg is constructed,
+        /// so every call goes through the most recently built client.
+        /// </summary>
+        private static LanleTix.AR.Service.CommunicationPartyServiceClient _client;
+        private static Int32 tesciak;
+
+
+        // Produkcyjny
+        public static void Ping([MarshalAs(UnmanagedType.BStr)] out String output)
+        {
+            // Creating an instance is what sets up _client; calling before this point would find
+            // it unset.
+            AdresseReg xx = new AdresseReg();
+            output = _client.Ping();
+        }
+
+        public static void Search([MarshalAs(UnmanagedType.BStr)] String sKey, [MarshalAs(UnmanagedType.BStr)] String sKeyValue, Int32 iPage, Int32 iPageSize, out TSearchResult output)
+        {
+            output = new TSearchResult();
+            AdresseReg xx = new AdresseReg();
+        }
+
+        /// <summary>
+        /// Always requests page 1 with 50 entries; input follows the same 40-slot key/value layout
+        /// as DLL_SearchResultPage.
+        /// </summary>
+        public static void DLL_SearchResult([MarshalAs(UnmanagedType.LPArray, SizeConst = 40)] IntPtr[] input, out IntPtr output, out IntPtr pInstance)
+        {
+            DLL_SearchResultPage(input, 1, 50, out output, out pInstance);
+        }
+
+        /// <summary>
+        /// Runs one search page and returns a newly allocated native TSearchResult through output;
+        /// pInstance is always returned as IntPtr.Zero.
+        /// </summary>
+        public static void DLL_SearchResultPage([MarshalAs(UnmanagedType.LPArray, SizeConst = 40)] IntPtr[] input,
+            Int32 iPage, Int32 iPageSize,
+            out IntPtr output, out IntPtr pInstance)
+        {
+            output = IntPtr.Zero;
+            pInstance = IntPtr.Zero;
+            AdresseReg xx = new AdresseReg();
+            // Page numbers below 1 become 1 and page sizes below 1 become 50, so the request never
+            // carries a zero or negative page value.
+            if (iPage < 1) iPage = 1;
+            if (iPageSize < 1) iPageSize = 50;
+            LanleTix.AR.Service.CommunicationPartySearch entra = new LanleTix.AR.Service.CommunicationPartySearch();
+            entra.Page = iPage;
+            entra.PageSize = iPageSize;
+            Int32 ssize = 0;
+            // Scans at most 40 slots and stops at the first null pointer; slots are read as
+            // alternating key and value strings, so the count of non-null slots before the first
+            // null gives the pair count. If all 40 are non-null, the loop ends without setting
+            // ssize and it stays 0, so nothing is searched.
+            for (Int32 i = 1; i <= 40; i++)
+            {
+                if (input[i - 1] == new IntPtr(0))
+                {
+                    ssize = i - 1;
+                    break;
+                }
+            }
+            // An odd count means a key with no value; the trailing key is dropped. Example: 5
+            // non-null slots give ssize 4, so 2 key/value pairs.
+            if (ssize > 0 && ssize % 2 != 0)
+            {
+                ssize -= 1;
+            }
+            // With no pairs the method returns before any allocation, so output and pInstance stay
+            // IntPtr.Zero and the caller gets no record to release.
+            if (ssize == 0) return; // nie ma co szukać!!!
+
+            entra.SearchConstraints = new KeyValuePair<string, string>[ssize /2];
+            for (Int32 i = 1; i <= ssize / 2; i++)
+            {
+                // Pair i (from 1) takes its key from slot 2i-2 and its value from slot 2i-1, for
+                // example pair 2 uses slots 2 and 3. Strings are read as UTF-16.
+                entra.SearchConstraints[i - 1] = new KeyValuePair<string, string>(Marshal.PtrToStringUni(input[i * 2 - 2]), Marshal.PtrToStringUni(input[i * 2 - 1]));
+            }
+
+            // CommunicationPartySearch
+            LanleTix.AR.Service.SearchResult entraSearchResult = _client.Search(entra);
+            TSearchResult output_ = new LanleTix.TSearchResult();
+            // The native record is allocated in unmanaged memory here and filled only at the end
+            // by StructureToPtr. The caller owns this block and hands it back to
+            // DLL_DisposeSearchResult.
+            output = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(TSearchResult)));
+            output_.TotalResults = entraSearchResult.TotalResults;
+            // Dates cross the boundary as OLE Automation doubles, whole days since 30 December
+            // 1899 with the time of day as the fraction, for example 1.5 is 31 December 1899 at
+            // noon.
+            output_.ServerTime = entraSearchResult.ServerTime.ToOADate();
+            xx.AssignToRecord(entraSearchResult.Facets, out output_.Facets);
+            // Results stays IntPtr.Zero in the record when the page has no hits. GetLength(0) is
+            // read on Results without a null check, so Results must be non-null here.
+            if (entraSearchResult.Results.GetLength(0) > 0)
+            {
+                TCommunicationParty[] abyresults = new TCommunicationParty[entraSearchResult.Results.GetLength(0)];
+                for (Int32 i = 0; i < entraSearchResult.Results.GetLength(0); i++)
+                {
+                    abyresults[i].Active = entraSearchResult.Results[i].Active;
+                    abyresults[i].DisplayName = Marshal.StringToBSTR(entraSearchResult.Results[i].DisplayName);
+                    xx.AssignToRecord(entraSearchResult.Results[i].ElectronicAddresses, out abyresults[i].ElectronicAddresses);
+                    abyresults[i].HerId = entraSearchResult.Results[i].HerId;
+                    abyresults[i].LastChanged = entraSearchResult.Results[i].LastChanged.ToOADate();
+                    xx.AssignToRecord(entraSearchResult.Results[i].Municipality, out abyresults[i].Municipality);
+                    abyresults[i].Name = Marshal.StringToBSTR(entraSearchResult.Results[i].Name);
+                    xx.AssignToRecord(entraSearchResult.Results[i].ParentBusinessType, out abyresults[i].ParentBusinessType);
+                    abyresults[i].ParentHerId = entraSearchResult.Results[i].ParentHerId;
+                    abyresults[i].ParentName = Marshal.StringToBSTR(entraSearchResult.Results[i].ParentName);
+                    abyresults[i].ParentOrganizationNumber = entraSearchResult.Results[i].ParentOrganizationNumber;
+                    xx.AssignToRecord(entraSearchResult.Results[i].PhysicalAddresses, out abyresults[i].PhysicalAddresses);
+                    abyresults[i].ServerTime = entraSearchResult.Results[i].ServerTime.ToOADate();
+                    // The service type value is mapped onto the record's own numbering: 0, 1, 2
+                    // and 4 keep their value, 8 becomes 3 and 7 becomes 5. Any other value leaves
+                    // TypeVal at its default of 0.
+                    switch ((int)(entraSearchResult.Results[i].Type))
+                    {
+                        case 0: { abyresults[i].TypeVal = 0; break;  }
+                        case 1: { abyresults[i].TypeVal = 1; break; }
+                        case 2: { abyresults[i].TypeVal = 2; break; }
+                        case 4: { abyresults[i].TypeVal = 4; break; }
+                        case 8: { abyresults[i].TypeVal = 3; break; }
+                        case 7: { abyresults[i].TypeVal = 5; break; }
+                    }
+                    xx.AssignToRecord(entraSearchResult.Results[i].Valid, out abyresults[i].Valid);
+                }
+                // The record stores the address of the first element of a managed array; this
+                // address is only usable while that array stays where it is in memory.
+                output_.Results = Marshal.UnsafeAddrOfPinnedArrayElement(abyresults, 0);
+            }
+            // fDeleteOld is true, so StructureToPtr first releases whatever the target block is
+            // taken to hold before copying in the new record.
+            Marshal.StructureToPtr(output_, output, true);
+        }
+
+        /// <summary>
+        /// for dll users
+        /// </summary>
+        public static void DLL_DisposeSearchResult([In, Out] ref IntPtr input, out IntPtr pInstance)
+        {
+            pInstance = IntPtr.Zero;
+            if (input != new IntPtr(0))
+            {
+                // DestroyStructure releases the memory that the record's fields refer to; the
+                // block at input is not passed to FreeHGlobal here. The caller's pointer is then
+                // set to zero, so a second call with the same variable does nothing.
+                Marshal.DestroyStructure(input, typeof(TSearchResult));
+                input = new IntPtr(0);
+
+            }
+
+        }
+
+        public static void DLL_Ping(out IntPtr output, out IntPtr pInstance)
+        {
+            output = IntPtr.Zero;
+            pInstance = IntPtr.Zero;
+        }
+
+        /// <summary>
+        /// dll on organisation
+        /// </summary>
+        public static void DLL_DisposeOrganization([In, Out] ref IntPtr input, out IntPtr pInstance)
+        {
+            pInstance = IntPtr.Zero;
+            if (input != new IntPtr(0))
+            {
+                // Same release steps as DLL_DisposeSearchResult, using the TOrganization layout.
+                Marshal.DestroyStructure(input, typeof(TOrganization));
+                input = new IntPtr(0);
+            }
+        }
+
+        /// <summary>
+        /// for dll users
+        /// </summary>
+        public static void DLL_DisposeOrganizationPerson([In, Out] ref IntPtr input, out IntPtr pInstance)
+        {
+            pInstance = IntPtr.Zero;
+            if (input != new IntPtr(0))
+            {
+                // Same release steps as DLL_DisposeSearchResult, using the TOrganizationPerson
+                // layout.
+                Marshal.DestroyStructure(input, typeof(TOrganizationPerson));
+                input = new IntPtr(0);
+            }
+
+        }
+        // na demo
+        public static void DLL_SearchResult_GetConst(IntPtr input, out DateTime ServerTime, out Int32 TotalResults)
+        {
+            ServerTime = default(DateTime);
+            TotalResults = 0;
+        }
+
+        /// <summary>
+        /// Builds a single key/value constraint from sKey and sKeyValue, using the same page
+        /// defaults as DLL_SearchResultPage.
+        /// </summary>
+        public static void DLL_SearchResult2(String sKey, String sKeyValue, Int32 iPage, Int32 iPageSize,
+            out IntPtr output, out Int32 outSize)
+        {
+            outSize = 0;
+            AdresseReg xx = new AdresseReg();
+            output = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(TSearchResult)));
+
+            if (iPage < 1) iPage = 1;
+            if (iPageSize < 1) iPageSize = 50;
+
+            LanleTix.AR.Service.CommunicationPartySearch entra = new LanleTix.AR.Service.CommunicationPartySearch();
+            entra.Page = iPage;
+            entra.PageSize = iPageSize;
+
+            // A single constraint pair built from the two string arguments.
+            entra.SearchConstraints = new KeyValuePair<string, String>[1];
+
+            entra.SearchConstraints[0] = new KeyValuePair<string, String>(sKey, sKeyValue);
+            LanleTix.AR.Service.SearchResult Response = _client.Search(entra);
+        }
+
+        /// <summary>
+        /// for dll users
+        /// </summary>
+        public static void DLL_GetOrganizationDetails(Int32 iHerId, out IntPtr output, out IntPtr pInstance)
+        {
+            pInstance = IntPtr.Zero;
+            AdresseReg xx = new AdresseReg();
+            // Building xx first creates a new shared _client with credentials from the config
+            // file; this call then uses that client.
+            LanleTix.AR.Service.Organization entra = _client.GetOrganizationDetails(iHerId);
+            TOrganization entraDLL = new TOrganization();
+            xx.AssignToRecord(entra, out entraDLL);
+            // The record is built in managed memory first and then copied into a fresh unmanaged
+            // block that the caller releases with DLL_DisposeOrganization.
+            output = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(TOrganization)));
+
+            Marshal.StructureToPtr(entraDLL, output, true);
+        }
+
+
+        /// <summary>
+        /// for dll users
+        /// </summary>
+        public static void DLL_GetOrganizationPersonDetails(Int32 iHerId, out IntPtr output, out IntPtr pInstance)
+        {
+            pInstance = IntPtr.Zero;
+            AdresseReg xx = new AdresseReg();
+            LanleTix.AR.Service.OrganizationPerson entra = _client.GetOrganizationPersonDetails(iHerId);
+            TOrganizationPerson entraDLL = new TOrganizationPerson();
+            xx.AssignToRecord(entra, out entraDLL);
+            output = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(TOrganization)));
+
+            Marshal.StructureToPtr(entraDLL, output, true);
+        }
+
+        public static void DLL_GetDepartmentDetails(Int32 iHerId, out IntPtr output, out IntPtr pInstance)
+        {
+            pInstance = IntPtr.Zero;
+            AdresseReg xx = new AdresseReg();
+            LanleTix.AR.Service.Department entra = _client.GetDepartmentDetails(iHerId);
+            TDepartment entraDLL = new TDepartment();
+            xx.AssignToRecord(entra, out entraDLL);
+            output = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(TOrganization)));
+
+            Marshal.StructureToPtr(entraDLL, output, true);
+        }
+
+        public static void TestArray([MarshalAs(UnmanagedType.LPArray, SizeConst = 40)] IntPtr[] input)
+        {
+            String xxs;
+
+            xxs = Marshal.PtrToStringUni(input[0]);
+            xxs = Marshal.PtrToStringUni(input[1]);
+            xxs = Marshal.PtrToStringUni(input[2]);
+            xxs = Marshal.PtrToStringUni(input[3]);
+        }
+
+        // translacje
+        public void AssignToRecord(LanleTix.AR.Service.ElectronicAddress[] input, out IntPtr output)
+        {
+            output = IntPtr.Zero;
+            if (input.GetLength(0) > 0)
+            {
+                TElectronicAddress[] outIntPtr = new LanleTix.TElectronicAddress[input.GetLength(0)];
+                for (Int32 i = 0; i < input.GetLength(0); i++)
+                {
+                    // przepisz kwerend odpowiedzi
+                    outIntPtr[i].Address = Marshal.StringToBSTR(input[i].Address);
+                    outIntPtr[i].LastChanged = input[i].LastChanged.ToOADate();
+                    outIntPtr[i].TypeCodeValue = Marshal.StringToBSTR(input[i].TypeCodeValue);
+
+                }
+                output = Marshal.UnsafeAddrOfPinnedArrayElement(outIntPtr, 0);
+
+            }
+
+
+        }
+
+        public void AssignToRecord(LanleTix.AR.Service.PhysicalAddress[] input, out IntPtr output)
+        {
+            output = IntPtr.Zero;
+            if (input.GetLength(0) > 0)
+            {
+                TPhysicalAddress[] outIntPtr = new LanleTix.TPhysicalAddress[input.GetLength(0)];
+                for (Int32 i = 0; i < input.GetLength(0); i++)
+                {
+                    // przepisz kwerend odpowiedzi
+                    outIntPtr[i].City = Marshal.StringToBSTR(input[i].City);
+                    outIntPtr[i].Description = Marshal.StringToBSTR(input[i].Description);
+                    outIntPtr[i].LastChanged = input[i].LastChanged.ToOADate();
+                    outIntPtr[i].PostalCode = input[i].PostalCode;
+                    outIntPtr[i].Postbox = Marshal.StringToBSTR(input[i].Postbox);
+                    outIntPtr[i].StreetAddress = Marshal.StringToBSTR(input[i].StreetAddress);
+                    outIntPtr[i].TypeCodeValue = Marshal.StringToBSTR(input[i].TypeCodeValue);
+                }
+                output = Marshal.UnsafeAddrOfPinnedArrayElement(outIntPtr, 0);
+            }
+        }
+
+        public void AssignToRecord(LanleTix.AR.Service.Period input, out TPeriod output)
+        {
+            // struct TPeriod
+            output.FromDate = input.From.ToOADate();
+            output.ToDate = input.To.ToOADate();
+        }
+
+        /// <summary>
+        /// Facet entries are converted recursively, so every facet points to its own entry array,
+        /// or to zero when that facet has no entries.
+        /// </summary>
+        public void AssignToRecord(LanleTix.AR.Service.SearchFacet[] input, out IntPtr output)
+        {
+            output = IntPtr.Zero;
+            if (input.GetLength(0) > 0)
+            {
+                TSearchFacet[] outIntPtr = new LanleTix.TSearchFacet[input.GetLength(0)];
+                for (Int32 i = 0; i < input.GetLength(0); i++)
+                {
+                    // przepisz kwerend odpowiedzi
+                    outIntPtr[i].CodeValue = Marshal.StringToBSTR(input[i].CodeValue);
+                    outIntPtr[i].Name = Marshal.StringToBSTR(input[i].Name);
+                    AssignToRecord(input[i].Entries, out outIntPtr[i].Entries);
+
+                }
+                output = Marshal.UnsafeAddrOfPinnedArrayElement(outIntPtr, 0);
+            }
+        }
+
+        public void AssignToRecord(LanleTix.AR.Service.SearchResultFacetEntry[] input, out IntPtr output)
+        {
+            output = IntPtr.Zero;
+            if (input.GetLength(0) > 0)
+            {
+                TSearchResultFacetEntry[] outIntPtr = new LanleTix.TSearchResultFacetEntry[input.GetLength(0)];
+                for (Int32 i = 0; i < input.GetLength(0); i++)
+                {
+                    // przepisz kwerend odpowiedzi
+                    outIntPtr[i].Hits = input[i].Hits;
+                    outIntPtr[i].Text = Marshal.StringToBSTR(input[i].Text);
+                    outIntPtr[i].TypeVal = Marshal.StringToBSTR(input[i].Type);
+                    outIntPtr[i].Value = Marshal.StringToBSTR(input[i].Value);
+
+                }
+                output = Marshal.UnsafeAddrOfPinnedArrayElement(outIntPtr, 0);
+            }
+
+        }
+
+        /// <summary>
+        /// A null code gives an all-zero record whose string pointers are zero.
+        /// </summary>
+        public void AssignToRecord(LanleTix.AR.Service.Code input, out TCode output)
+        {
+            output = new TCode();
+            if (input != null)
+            {
+                // struct TCode
+                output.CodeText = Marshal.StringToBSTR(input.CodeText);
+                output.CodeValue = Marshal.StringToBSTR(input.CodeValue);
+                output.OID = input.OID;
+                output.SimpleType = Marshal.StringToBSTR(input.SimpleType);
+            }
+        }
+        public void AssignToRecord(LanleTix.AR.Service.Organization input, out TOrganization output)
+        {
+            output = new TOrganization();
+            // struct TOrganization
+            if (input != null)
+            {
+                AssignToRecord(input.BusinessType, out output.BusinessType);
+                // struct TDepartment[] sub
+
+                AssignToRecord(input.Departments, out output.Departments);
+                AssignToRecord(input.IndustryCodes, out output.IndustryCodes);
+                output.OrganizationNumber = input.OrganizationNumber;
+                AssignToRecord(input.People, out output.People);
+                AssignToRecord(input.Services, out output.Services);
+            }
+        }
+
+        public void AssignToRecord(LanleTix.AR.Service.OrganizationPerson[] input, out IntPtr output)
+        {
+            output = IntPtr.Zero;
+            if (input.GetLength(0) > 0)
+            {
+                TOrganizationPerson[] outIntPtr = new LanleTix.TOrganizationPerson[input.GetLength(0)];
+                for (Int32 i = 0; i < input.GetLength(0); i++)
+                {
+                    // przepisz kwerend odpowiedzi
+                    AssignToRecord(input[i].Organizations, out outIntPtr[i].Organizations);
+                    AssignToRecord(input[i].Person, out outIntPtr[i].Person);
+                    AssignToRecord(input[i].Properties, out outIntPtr[i].Properties);
+                    outIntPtr[i].Title = Marshal.StringToBSTR(input[i].Title);
+                }
+                output = Marshal.UnsafeAddrOfPinnedArrayElement(outIntPtr, 0);
+            }
+        }
+
+        public void AssignToRecord(LanleTix.AR.Service.Organization[] input, out IntPtr output)
+        {
+            output = IntPtr.Zero;
+            if (input.GetLength(0) > 0)
+            {
+                TOrganization[] outIntPtr = new LanleTix.TOrganization[input.GetLength(0)];
+                for (Int32 i = 0; i < input.GetLength(0); i++)
+                {
+                    // przepisz kwerend odpowiedzi
+                    AssignToRecord(input[i].BusinessType, out outIntPtr[i].BusinessType);
+                    AssignToRecord(input[i].Departments, out outIntPtr[i].Departments);
+                    AssignToRecord(input[i].IndustryCodes, out outIntPtr[i].IndustryCodes);
+                    outIntPtr[i].OrganizationNumber = input[i].OrganizationNumber;
+                    AssignToRecord(input[i].People, out outIntPtr[i].People);
+                    AssignToRecord(input[i].Services, out outIntPtr[i].Services);
+
+                }
+                output = Marshal.UnsafeAddrOfPinnedArrayElement(outIntPtr, 0);
+            }
+        }
+
+        public void AssignToRecord(LanleTix.AR.Service.Person input, out TPerson output)
+        {
+            output = new TPerson();
+            if (input != null)
+            {
+                output.BirthDate = input.BirthDate.ToOADate();
+                AssignToRecord(input.CitizenId, out output.CitizenId);
+
+                output.FirstName = Marshal.StringToBSTR(input.FirstName);
+                AssignToRecord(input.HPRInformation, out output.HPRInformation);
+                output.LastChanged = input.LastChanged.ToOADate();
+                output.LastName = Marshal.StringToBSTR(input.LastName);
+                output.MiddleName = Marshal.StringToBSTR(input.MiddleName);
+                AssignToRecord(input.Sex, out output.Sex);
+            }
+        }
+
+        // niezbędne tablicami
+        public void AssignToRecord(LanleTix.AR.Service.Code[] input, out IntPtr output)
+        {
+            output = IntPtr.Zero;
+            // struct TCode
+            if (input == null) return;
+            if (input.GetLength(0) > 0)
+            {
+                TCode[] outIntPtr = new LanleTix.TCode[input.GetLength(0)];
+                for (Int32 i = 0; i < input.GetLength(0); i++)
+                {
+                    // przepisz kwerend odpowiedzi
+                    AssignToRecord(input[i], out outIntPtr[i]);
+                }
+                output = Marshal.UnsafeAddrOfPinnedArrayElement(outIntPtr, 0);
+            }
+        }
+
+        /// <summary>
+        /// input must not be null; an empty array gives IntPtr.Zero.
+        /// </summary>
+        public void AssignToRecord(LanleTix.AR.Service.Department[] input, out IntPtr output)
+        {
+            output = IntPtr.Zero;
+            // struct TDepartment[] 
+            // na struct TDepartment
+            if (input.GetLength(0) > 0)
+            {
+                TDepartment[] outIntPtr = new LanleTix.TDepartment[input.GetLength(0)];
+                for (Int32 i = 0; i < input.GetLength(0); i++)
+                {
+                    // przepisz kwerend odpowiedzi
+                    AssignToRecord(input[i], out outIntPtr[i]);
+                }
+                output = Marshal.UnsafeAddrOfPinnedArrayElement(outIntPtr, 0);
+            }
+        }
+        public void AssignToRecord(LanleTix.AR.Service.Department input, out TDepartment output)
+        {
+            output = new TDepartment();
+            if (input != null)
+            {
+                AssignToRecord(input.BusinessType, out output.BusinessType);
+                AssignToRecord(input.IndustryCodes, out output.IndustryCodes);
+
+                AssignToRecord(input.People, out output.People);
+            }
+        }
+
+        public void AssignToRecord(LanleTix.AR.Service.Service[] input, out IntPtr output)
+        {
+            output = IntPtr.Zero;
+            if (input.GetLength(0) > 0)
+            {
+                TService[] outIntPtr = new LanleTix.TService[input.GetLength(0)];
+                for (Int32 i = 0; i < input.GetLength(0); i++)
+                {
+                    // przepisz kwerend odpowiedzi
+                    AssignToRecord(input[i], out outIntPtr[i]);
+
+                }
+                output = Marshal.UnsafeAddrOfPinnedArrayElement(outIntPtr, 0);
+            }
+        }
+
+
+        public void AssignToRecord(LanleTix.AR.Service.Service input, out TService output)
+        {
+            output = new TService();
+            if (input != null)
+            {
+                // struct TService
+                AssignToRecord(input.Code, out output.Code);
+                output.LocationDescription = Marshal.StringToBSTR(input.LocationDescription);
+
+            }
+        }
+
+        // lok
+        public void AssignToRecord(LanleTix.AR.Service.CitizenIdType input, out Byte output)
+        {
+            output = (Byte)input;
+        }
+        public void AssignToRecord(LanleTix.AR.Service.CitizenId input, out TCitizenId output)
+        {
+            output = new TCitizenId();
+            if (input != null)
+            {
+                // struct TCitizenId
+                AssignToRecord(input.CitizenIdType, out output.CitizenIdType);
+                output.Id = Marshal.StringToBSTR(input.Id);
+                AssignToRecord(input.Sex, out output.Sex);
+            }
+        }
+
+
+        public void AssignToRecord(LanleTix.AR.Service.HPRInformation input, out THPRInformation output)
+        {
+            output = new THPRInformation();
+            // struct THPRInformation
+            if (input != null)
+            {
+                AssignToRecord(input.Authorizations, out output.Authorizations);
+                output.HPRNo = Marshal.StringToBSTR(input.HPRNo);
+                output.LastChanged = input.LastChanged.ToOADate();
+            }
+        }
+
+        // niezbędne tablicami
+        public void AssignToRecord(LanleTix.AR.Service.Authorization[] input, out IntPtr output)
+        {
+            output = IntPtr.Zero;
+            // A null array is accepted and gives IntPtr.Zero.
+            if (input == null) return;
+            if (input.GetLength(0) > 0)
+            {
+                TAuthorization[] outIntPtr = new LanleTix.TAuthorization[input.GetLength(0)];
+                for (Int32 i = 0; i < input.GetLength(0); i++)
+                {
+                    // przepisz kwerend odpowiedzi
+                    AssignToRecord(input[i], out outIntPtr[i]);
+
+                }
+                output = Marshal.UnsafeAddrOfPinnedArrayElement(outIntPtr, 0);
+            }
+        }
+
+        public void AssignToRecord(LanleTix.AR.Service.Authorization input, out TAuthorization output)
+        {
+            output = new TAuthorization();
+            // struct TAuthorization
+            if (input != null)
+            {
+                output.LastChanged = input.LastChanged.ToOADate();
+                AssignToRecord(input.Profession, out output.Profession);
+
+                AssignToRecord(input.Requisition, out output.Requisition);
+                AssignToRecord(input.Specialities, out output.Specialities);
+                AssignToRecord(input.Type, out output.TypeValue);
+                AssignToRecord(input.Valid, out output.Valid);
+            }
+        }
+
+        public void AssignToRecord(LanleTix.AR.Service.Requisition input, out TRequisition output)
+        {
+            output = new TRequisition();
+            // struct TRequisition
+            if (input != null)
+            {
+                output.LastChanged = input.LastChanged.ToOADate();
+                AssignToRecord(input.Type, out output.TypeValue);
+                AssignToRecord(input.Valid, out output.Valid);
+            }
+        }
+
+        // niezbędne tablicami
+        public void AssignToRecord(LanleTix.AR.Service.Speciality[] input, out IntPtr output)
+        {
+            output = IntPtr.Zero;
+            // A null array is accepted and gives IntPtr.Zero.
+            if (input == null) return;
+            if (input.GetLength(0) > 0)
+            {
+                TSpeciality[] outIntPtr = new LanleTix.TSpeciality[input.GetLength(0)];
+                for (Int32 i = 0; i < input.GetLength(0); i++)
+                {
+                    // przepisz kwerend odpowiedzi
+                    AssignToRecord(input[i], out outIntPtr[i]);
+
+                }
+                output = Marshal.UnsafeAddrOfPinnedArrayElement(outIntPtr, 0);
+            }
+        }
+
+        public void AssignToRecord(LanleTix.AR.Service.Speciality input, out TSpeciality output)
+        {
+            output = new TSpeciality();
+            // struct TSpeciality
+            if (input != null)
+            {
+                output.LastChanged = input.LastChanged.ToOADate();
+                AssignToRecord(input.Type, out output.TypeValue);
+                AssignToRecord(input.Valid, out output.Valid);
+            }
+        }
+
+        public void AssignToRecord(LanleTix.AR.Service.OrganizationPerson input, out TOrganizationPerson output)
+        {
+            output = new TOrganizationPerson();
+            if (input != null)
+            {
+                AssignToRecord(input.Organizations, out output.Organizations);
+                AssignToRecord(input.Person, out output.Person);
+                AssignToRecord(input.Properties, out output.Properties);
+                output.Title = Marshal.StringToBSTR(input.Title);
+            }
+        }
+
+        /* Dawne funkcje */
+        public void ResultReturn(LanleTix.AR.Service.CommunicationParty input, ref TCommunicationParty output)
+        {
+        }
+
+
+
+        public void Assign_Facet(ref TSearchFacet output, LanleTix.AR.Service.SearchFacet input)
+        {
+        }
+
+        public void Assign_Entry(ref TSearchResultFacetEntry output, LanleTix.AR.Service.SearchResultFacetEntry input)
+        {
+        }
+
+        public void Assign_Result(ref TCommunicationParty output, LanleTix.AR.Service.CommunicationParty input)
+        {
+
+        }
+
+
+        public void Assign_ElectronicAddress(ref TElectronicAddress output, LanleTix.AR.Service.ElectronicAddress input)
+        {
+        }
+
+        public void Assign_PhysicalAddress(ref TPhysicalAddress output, LanleTix.AR.Service.PhysicalAddress input)
+        {
+        }
+
+
+        public void Assign_Code(ref TCode output, LanleTix.AR.Service.Code input)
+        {
+        }
+
+        public void Assign_Period(ref TPeriod output, LanleTix.AR.Service.Period input)
+        {
+        }
+
+        public void Assign_Type(ref TCommunicationPartyType output, LanleTix.AR.Service.CommunicationPartyType input)
+        {
+
+
+        }
+
+
+
+        /// <summary>
+        /// Every construction replaces the static client. The user name and password are read from
+        /// the appSettings keys "username" and "password"; a missing key gives null.
+        /// </summary>
+        public AdresseReg()
+        {
+            _client = new LanleTix.AR.Service.CommunicationPartyServiceClient();
+            _client.ClientCredentials.UserName.UserName = System.Configuration.ConfigurationManager.AppSettings["username"];
+            _client.ClientCredentials.UserName.Password = System.Configuration.ConfigurationManager.AppSettings["password"];
+        }
+    }
+
+    [ComVisible(true), ClassInterface(ClassInterfaceType.None)]
+    [StructLayout(LayoutKind.Auto, CharSet = CharSet.Auto)]
+    class FaultFormatingBehavior : IEndpointBehavior
+    {
+        /// <summary>
+        /// Leave empty because we do not need any binding parameters modified.
+        /// </summary>
+        public void AddBindingParameters(ServiceEndpoint endpoint, BindingParameterCollection bindingParameters)            
+        {
+
+        }
+
+        public void Validate(ServiceEndpoint endpoint)
+        {
+
+        }
+
+        public void ApplyDispatchBehavior(ServiceEndpoint endpoint, EndpointDispatcher endpointDispatcher)
+        {
+
+        }
+
+        public void ApplyClientBehavior(ServiceEndpoint endpoint, System.ServiceModel.Dispatcher.ClientRuntime clientRuntime)
+        {
+            
+        }
+
+    }
+
+
+}
