@@ -93,6 +93,139 @@ namespace LanleTix
         [FieldOffset(16)] internal IntPtr Value;
     };
 
+    [StructLayout(LayoutKind.Explicit, Size = 16)]
+    struct TPeriod
+    {
+        [FieldOffset(0)] internal double FromDate;
+        [FieldOffset(8)] internal double ToDate;
+    }
+
+    [StructLayout(LayoutKind.Explicit, Size = 20)]
+    struct TSearchResult
+    {
+        [FieldOffset(0)] internal IntPtr Facets;
+        [FieldOffset(4)] internal IntPtr Results;
+        [FieldOffset(8)] internal double ServerTime;
+        [FieldOffset(16)] internal Int32 TotalResults;
+    }
+
+    /// <summary>
+    /// Active crosses as a 4-byte BOOL; TypeVal is in TCommunicationPartyType's numbering.
+    /// </summary>
+    [StructLayout(LayoutKind.Explicit, Size = 112)]
+    struct TCommunicationParty
+    {
+        [FieldOffset(0)] internal bool Active;
+        [FieldOffset(4)] internal IntPtr DisplayName;
+        [FieldOffset(8)] internal IntPtr ElectronicAddresses;
+        [FieldOffset(12)] internal Int32 HerId;
+        [FieldOffset(16)] internal double LastChanged;
+        [FieldOffset(24)] internal TCode Municipality;
+        [FieldOffset(44)] internal IntPtr Name;
+        [FieldOffset(48)] internal TCode ParentBusinessType;
+        [FieldOffset(68)] internal Int32 ParentHerId;
+        [FieldOffset(72)] internal IntPtr ParentName;
+        [FieldOffset(76)] internal Int32 ParentOrganizationNumber;
+        [FieldOffset(80)] internal IntPtr PhysicalAddresses;
+        [FieldOffset(84)] internal double ServerTime;
+        [FieldOffset(92)] internal Int32 TypeVal;
+        [FieldOffset(96)] internal TPeriod Valid;
+    }
+
+    [StructLayout(LayoutKind.Explicit, Size = 40)]
+    struct TOrganization
+    {
+        [FieldOffset(0)] internal TCode BusinessType;
+        [FieldOffset(20)] internal IntPtr Departments;
+        [FieldOffset(24)] internal IntPtr IndustryCodes;
+        [FieldOffset(28)] internal Int32 OrganizationNumber;
+        [FieldOffset(32)] internal IntPtr People;
+        [FieldOffset(36)] internal IntPtr Services;
+    }
+
+    [StructLayout(LayoutKind.Explicit, Size = 28)]
+    struct TDepartment
+    {
+        [FieldOffset(0)] internal TCode BusinessType;
+        [FieldOffset(20)] internal IntPtr IndustryCodes;
+        [FieldOffset(24)] internal IntPtr People;
+    }
+
+    [StructLayout(LayoutKind.Explicit, Size = 24)]
+    struct TService
+    {
+        [FieldOffset(0)] internal TCode Code;
+        [FieldOffset(20)] internal IntPtr LocationDescription;
+    }
+
+    [StructLayout(LayoutKind.Explicit, Size = 28)]
+    struct TCitizenId
+    {
+        [FieldOffset(0)] internal Byte CitizenIdType;
+        [FieldOffset(4)] internal IntPtr Id;
+        [FieldOffset(8)] internal TCode Sex;
+    }
+
+    [StructLayout(LayoutKind.Explicit, Size = 44)]
+    struct TRequisition
+    {
+        [FieldOffset(0)] internal double LastChanged;
+        [FieldOffset(8)] internal TCode TypeValue;
+        [FieldOffset(28)] internal TPeriod Valid;
+    }
+
+    [StructLayout(LayoutKind.Explicit, Size = 44)]
+    struct TSpeciality
+    {
+        [FieldOffset(0)] internal double LastChanged;
+        [FieldOffset(8)] internal TCode TypeValue;
+        [FieldOffset(28)] internal TPeriod Valid;
+    }
+
+    /// <summary>
+    /// Specialities is the address of a TSpeciality array.
+    /// </summary>
+    [StructLayout(LayoutKind.Explicit, Size = 112)]
+    struct TAuthorization
+    {
+        [FieldOffset(0)] internal double LastChanged;
+        [FieldOffset(8)] internal TCode Profession;
+        [FieldOffset(28)] internal TRequisition Requisition;
+        [FieldOffset(72)] internal IntPtr Specialities;
+        [FieldOffset(76)] internal TCode TypeValue;
+        [FieldOffset(96)] internal TPeriod Valid;
+    }
+
+    [StructLayout(LayoutKind.Explicit, Size = 16)]
+    struct THPRInformation
+    {
+        [FieldOffset(0)] internal IntPtr Authorizations;
+        [FieldOffset(4)] internal IntPtr HPRNo;
+        [FieldOffset(8)] internal double LastChanged;
+    }
+
+    [StructLayout(LayoutKind.Explicit, Size = 92)]
+    struct TPerson
+    {
+        [FieldOffset(0)] internal double BirthDate;
+        [FieldOffset(8)] internal TCitizenId CitizenId;
+        [FieldOffset(36)] internal IntPtr FirstName;
+        [FieldOffset(40)] internal THPRInformation HPRInformation;
+        [FieldOffset(56)] internal double LastChanged;
+        [FieldOffset(64)] internal IntPtr LastName;
+        [FieldOffset(68)] internal IntPtr MiddleName;
+        [FieldOffset(72)] internal TCode Sex;
+    }
+
+    [StructLayout(LayoutKind.Explicit, Size = 104)]
+    struct TOrganizationPerson
+    {
+        [FieldOffset(0)] internal IntPtr Organizations;
+        [FieldOffset(4)] internal TPerson Person;
+        [FieldOffset(96)] internal IntPtr Properties;
+        [FieldOffset(100)] internal IntPtr Title;
+    }
+
 
     // prosta klasa skonstruowana w celu przetestowania problemu w zakresie odpowiedzi serwera i przesyłanych typów danych
     [ComVisible(true), 

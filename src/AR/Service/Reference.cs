@@ -124,3 +124,227 @@ namespace LanleTix.AR.Service {
         void SetCommunicationPartyValid(int herId, Period period);
     }
 }
+
+namespace LanleTix.AR.Service {
+
+    [System.Runtime.Serialization.DataContractAttribute(Name="CommunicationParty", Namespace="http://register.nhn.no/CommunicationParty")]
+    [System.Runtime.Serialization.KnownTypeAttribute(typeof(Organization))]
+    [System.Runtime.Serialization.KnownTypeAttribute(typeof(Department))]
+    [System.Runtime.Serialization.KnownTypeAttribute(typeof(Service))]
+    [System.Runtime.Serialization.KnownTypeAttribute(typeof(OrganizationPerson))]
+    public class CommunicationParty {
+        [System.Runtime.Serialization.DataMemberAttribute()] public bool Active { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public string DisplayName { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public ElectronicAddress[] ElectronicAddresses { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public int HerId { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public System.DateTime LastChanged { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public Code Municipality { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public string Name { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public Code ParentBusinessType { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public int ParentHerId { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public string ParentName { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public int ParentOrganizationNumber { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public PhysicalAddress[] PhysicalAddresses { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public System.DateTime ServerTime { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public CommunicationPartyType Type { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public Period Valid { get; set; }
+    }
+
+    [System.Runtime.Serialization.DataContractAttribute(Name="Organization", Namespace="http://register.nhn.no/CommunicationParty")]
+    public class Organization : CommunicationParty {
+        [System.Runtime.Serialization.DataMemberAttribute()] public Code BusinessType { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public Department[] Departments { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public Code[] IndustryCodes { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public int OrganizationNumber { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public OrganizationPerson[] People { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public Service[] Services { get; set; }
+    }
+
+    [System.Runtime.Serialization.DataContractAttribute(Name="Department", Namespace="http://register.nhn.no/CommunicationParty")]
+    public class Department : CommunicationParty {
+        [System.Runtime.Serialization.DataMemberAttribute()] public Code BusinessType { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public Code[] IndustryCodes { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public OrganizationPerson[] People { get; set; }
+    }
+
+    [System.Runtime.Serialization.DataContractAttribute(Name="Service", Namespace="http://register.nhn.no/CommunicationParty")]
+    public class Service : CommunicationParty {
+        [System.Runtime.Serialization.DataMemberAttribute()] public Code Code { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public string LocationDescription { get; set; }
+    }
+
+    [System.Runtime.Serialization.DataContractAttribute(Name="OrganizationPerson", Namespace="http://register.nhn.no/CommunicationParty")]
+    public class OrganizationPerson : CommunicationParty {
+        [System.Runtime.Serialization.DataMemberAttribute()] public Organization[] Organizations { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public Person Person { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public Code[] Properties { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public string Title { get; set; }
+    }
+
+    [System.Runtime.Serialization.DataContractAttribute(Name="Person", Namespace="http://register.nhn.no/Common")]
+    public class Person {
+        [System.Runtime.Serialization.DataMemberAttribute()] public System.DateTime BirthDate { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public CitizenId CitizenId { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public string FirstName { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public HPRInformation HPRInformation { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public System.DateTime LastChanged { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public string LastName { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public string MiddleName { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public Code Sex { get; set; }
+    }
+
+    [System.Runtime.Serialization.DataContractAttribute(Name="CitizenId", Namespace="http://register.nhn.no/Common")]
+    public class CitizenId {
+        [System.Runtime.Serialization.DataMemberAttribute()] public CitizenIdType CitizenIdType { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public string Id { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public Code Sex { get; set; }
+    }
+
+    [System.Runtime.Serialization.DataContractAttribute(Name="HPRInformation", Namespace="http://register.nhn.no/Common")]
+    public class HPRInformation {
+        [System.Runtime.Serialization.DataMemberAttribute()] public Authorization[] Authorizations { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public string HPRNo { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public System.DateTime LastChanged { get; set; }
+    }
+
+    [System.Runtime.Serialization.DataContractAttribute(Name="Authorization", Namespace="http://register.nhn.no/Common")]
+    public class Authorization {
+        [System.Runtime.Serialization.DataMemberAttribute()] public System.DateTime LastChanged { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public Code Profession { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public Requisition Requisition { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public Speciality[] Specialities { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public Code Type { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public Period Valid { get; set; }
+    }
+
+    [System.Runtime.Serialization.DataContractAttribute(Name="Requisition", Namespace="http://register.nhn.no/Common")]
+    public class Requisition {
+        [System.Runtime.Serialization.DataMemberAttribute()] public System.DateTime LastChanged { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public Code Type { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public Period Valid { get; set; }
+    }
+
+    [System.Runtime.Serialization.DataContractAttribute(Name="Speciality", Namespace="http://register.nhn.no/Common")]
+    public class Speciality {
+        [System.Runtime.Serialization.DataMemberAttribute()] public System.DateTime LastChanged { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public Code Type { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public Period Valid { get; set; }
+    }
+
+    [System.Runtime.Serialization.DataContractAttribute(Name="Code", Namespace="http://register.nhn.no/Common")]
+    public class Code {
+        [System.Runtime.Serialization.DataMemberAttribute()] public string CodeText { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public string CodeValue { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public int OID { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public string SimpleType { get; set; }
+    }
+
+    [System.Runtime.Serialization.DataContractAttribute(Name="Period", Namespace="http://register.nhn.no/Common")]
+    public class Period {
+        [System.Runtime.Serialization.DataMemberAttribute()] public System.DateTime From { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public System.DateTime To { get; set; }
+    }
+
+    [System.Runtime.Serialization.DataContractAttribute(Name="ElectronicAddress", Namespace="http://register.nhn.no/CommunicationParty")]
+    public class ElectronicAddress {
+        [System.Runtime.Serialization.DataMemberAttribute()] public string Address { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public System.DateTime LastChanged { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public string TypeCodeValue { get; set; }
+    }
+
+    [System.Runtime.Serialization.DataContractAttribute(Name="PhysicalAddress", Namespace="http://register.nhn.no/CommunicationParty")]
+    public class PhysicalAddress {
+        [System.Runtime.Serialization.DataMemberAttribute()] public string City { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public string Description { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public System.DateTime LastChanged { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public int PostalCode { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public string Postbox { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public string StreetAddress { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public string TypeCodeValue { get; set; }
+    }
+
+    [System.Runtime.Serialization.DataContractAttribute(Name="CommunicationPartySearch", Namespace="http://register.nhn.no/CommunicationParty")]
+    public class CommunicationPartySearch {
+        [System.Runtime.Serialization.DataMemberAttribute()] public int Page { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public int PageSize { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public System.Collections.Generic.KeyValuePair<string, string>[] SearchConstraints { get; set; }
+    }
+
+    [System.Runtime.Serialization.DataContractAttribute(Name="SearchResult", Namespace="http://register.nhn.no/CommunicationParty")]
+    public class SearchResult {
+        [System.Runtime.Serialization.DataMemberAttribute()] public SearchFacet[] Facets { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public CommunicationParty[] Results { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public System.DateTime ServerTime { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public int TotalResults { get; set; }
+    }
+
+    [System.Runtime.Serialization.DataContractAttribute(Name="SearchFacet", Namespace="http://register.nhn.no/CommunicationParty")]
+    public class SearchFacet {
+        [System.Runtime.Serialization.DataMemberAttribute()] public string CodeValue { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public SearchResultFacetEntry[] Entries { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public string Name { get; set; }
+    }
+
+    [System.Runtime.Serialization.DataContractAttribute(Name="SearchResultFacetEntry", Namespace="http://register.nhn.no/CommunicationParty")]
+    public class SearchResultFacetEntry {
+        [System.Runtime.Serialization.DataMemberAttribute()] public int Hits { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public string Text { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public string Type { get; set; }
+        [System.Runtime.Serialization.DataMemberAttribute()] public string Value { get; set; }
+    }
+
+    [System.Runtime.Serialization.DataContractAttribute(Name="GenericFault", Namespace="http://register.nhn.no/Common")]
+    public class GenericFault { }
+
+    [System.Runtime.Serialization.DataContractAttribute(Name="OrganizationPersonUpdate", Namespace="http://register.nhn.no/CommunicationParty")]
+    public class OrganizationPersonUpdate { }
+
+    [System.Runtime.Serialization.DataContractAttribute(Name="ServiceUpdate", Namespace="http://register.nhn.no/CommunicationParty")]
+    public class ServiceUpdate { }
+
+    [System.Runtime.Serialization.DataContractAttribute(Name="OrganizationUpdate", Namespace="http://register.nhn.no/CommunicationParty")]
+    public class OrganizationUpdate { }
+
+    [System.Runtime.Serialization.DataContractAttribute(Name="DepartmentUpdate", Namespace="http://register.nhn.no/CommunicationParty")]
+    public class DepartmentUpdate { }
+
+    [System.Runtime.Serialization.DataContractAttribute(Name="OrganizationPersonCreate", Namespace="http://register.nhn.no/CommunicationParty")]
+    public class OrganizationPersonCreate { }
+
+    [System.Runtime.Serialization.DataContractAttribute(Name="ServiceCreate", Namespace="http://register.nhn.no/CommunicationParty")]
+    public class ServiceCreate { }
+
+    [System.Runtime.Serialization.DataContractAttribute(Name="OrganizationCreate", Namespace="http://register.nhn.no/CommunicationParty")]
+    public class OrganizationCreate { }
+}
+namespace LanleTix.AR.Service {
+
+    /// <summary>
+    /// The register's proxy; its endpoint comes from the calling program's .config.
+    /// </summary>
+    public class CommunicationPartyServiceClient : System.ServiceModel.ClientBase<ICommunicationPartyService> {
+
+        public CommunicationPartyServiceClient() {
+        }
+
+        public string Ping() {
+            return base.Channel.Ping();
+        }
+
+        public SearchResult Search(CommunicationPartySearch search1) {
+            return base.Channel.Search(search1);
+        }
+
+        public Organization GetOrganizationDetails(int herId) {
+            return base.Channel.GetOrganizationDetails(herId);
+        }
+
+        public OrganizationPerson GetOrganizationPersonDetails(int herId) {
+            return base.Channel.GetOrganizationPersonDetails(herId);
+        }
+
+        public Department GetDepartmentDetails(int herId) {
+            return base.Channel.GetDepartmentDetails(herId);
+        }
+    }
+}
