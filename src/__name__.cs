@@ -487,7 +487,7 @@ namespace LanleTix
             LanleTix.AR.Service.OrganizationPerson entra = _client.GetOrganizationPersonDetails(iHerId);
             TOrganizationPerson entraDLL = new TOrganizationPerson();
             xx.AssignToRecord(entra, out entraDLL);
-            output = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(TOrganization)));
+            output = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(TOrganizationPerson)));
 
             Marshal.StructureToPtr(entraDLL, output, true);
         }
