@@ -181,7 +181,7 @@ namespace LanleTix.AR.Service {
         [System.Runtime.Serialization.DataMemberAttribute()] public string Title { get; set; }
     }
 
-    [System.Runtime.Serialization.DataContractAttribute(Name="Person", Namespace="http://register.nhn.no/Common")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="Person", Namespace="http://register.nhn.no/CommunicationParty")]
     public class Person {
         [System.Runtime.Serialization.DataMemberAttribute()] public System.DateTime BirthDate { get; set; }
         [System.Runtime.Serialization.DataMemberAttribute()] public CitizenId CitizenId { get; set; }
@@ -193,21 +193,21 @@ namespace LanleTix.AR.Service {
         [System.Runtime.Serialization.DataMemberAttribute()] public Code Sex { get; set; }
     }
 
-    [System.Runtime.Serialization.DataContractAttribute(Name="CitizenId", Namespace="http://register.nhn.no/Common")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="CitizenId", Namespace="http://register.nhn.no/CommunicationParty")]
     public class CitizenId {
         [System.Runtime.Serialization.DataMemberAttribute()] public CitizenIdType CitizenIdType { get; set; }
         [System.Runtime.Serialization.DataMemberAttribute()] public string Id { get; set; }
         [System.Runtime.Serialization.DataMemberAttribute()] public Code Sex { get; set; }
     }
 
-    [System.Runtime.Serialization.DataContractAttribute(Name="HPRInformation", Namespace="http://register.nhn.no/Common")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="HPRInformation", Namespace="http://register.nhn.no/CommunicationParty")]
     public class HPRInformation {
         [System.Runtime.Serialization.DataMemberAttribute()] public Authorization[] Authorizations { get; set; }
         [System.Runtime.Serialization.DataMemberAttribute()] public string HPRNo { get; set; }
         [System.Runtime.Serialization.DataMemberAttribute()] public System.DateTime LastChanged { get; set; }
     }
 
-    [System.Runtime.Serialization.DataContractAttribute(Name="Authorization", Namespace="http://register.nhn.no/Common")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="Authorization", Namespace="http://register.nhn.no/CommunicationParty")]
     public class Authorization {
         [System.Runtime.Serialization.DataMemberAttribute()] public System.DateTime LastChanged { get; set; }
         [System.Runtime.Serialization.DataMemberAttribute()] public Code Profession { get; set; }
@@ -217,21 +217,21 @@ namespace LanleTix.AR.Service {
         [System.Runtime.Serialization.DataMemberAttribute()] public Period Valid { get; set; }
     }
 
-    [System.Runtime.Serialization.DataContractAttribute(Name="Requisition", Namespace="http://register.nhn.no/Common")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="Requisition", Namespace="http://register.nhn.no/CommunicationParty")]
     public class Requisition {
         [System.Runtime.Serialization.DataMemberAttribute()] public System.DateTime LastChanged { get; set; }
         [System.Runtime.Serialization.DataMemberAttribute()] public Code Type { get; set; }
         [System.Runtime.Serialization.DataMemberAttribute()] public Period Valid { get; set; }
     }
 
-    [System.Runtime.Serialization.DataContractAttribute(Name="Speciality", Namespace="http://register.nhn.no/Common")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="Speciality", Namespace="http://register.nhn.no/CommunicationParty")]
     public class Speciality {
         [System.Runtime.Serialization.DataMemberAttribute()] public System.DateTime LastChanged { get; set; }
         [System.Runtime.Serialization.DataMemberAttribute()] public Code Type { get; set; }
         [System.Runtime.Serialization.DataMemberAttribute()] public Period Valid { get; set; }
     }
 
-    [System.Runtime.Serialization.DataContractAttribute(Name="Code", Namespace="http://register.nhn.no/Common")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="Code", Namespace="http://register.nhn.no/CommunicationParty")]
     public class Code {
         [System.Runtime.Serialization.DataMemberAttribute()] public string CodeText { get; set; }
         [System.Runtime.Serialization.DataMemberAttribute()] public string CodeValue { get; set; }
@@ -239,7 +239,7 @@ namespace LanleTix.AR.Service {
         [System.Runtime.Serialization.DataMemberAttribute()] public string SimpleType { get; set; }
     }
 
-    [System.Runtime.Serialization.DataContractAttribute(Name="Period", Namespace="http://register.nhn.no/Common")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="Period", Namespace="http://register.nhn.no/CommunicationParty")]
     public class Period {
         [System.Runtime.Serialization.DataMemberAttribute()] public System.DateTime From { get; set; }
         [System.Runtime.Serialization.DataMemberAttribute()] public System.DateTime To { get; set; }
