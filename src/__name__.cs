@@ -254,8 +254,11 @@ namespace LanleTix
 
         public static void Search([MarshalAs(UnmanagedType.BStr)] String sKey, [MarshalAs(UnmanagedType.BStr)] String sKeyValue, Int32 iPage, Int32 iPageSize, out TSearchResult output)
         {
-            output = new TSearchResult();
-            AdresseReg xx = new AdresseReg();
+            IntPtr record;
+            Int32 size;
+            DLL_SearchResult2(sKey, sKeyValue, iPage, iPageSize, out record, out size);
+            output = (TSearchResult)Marshal.PtrToStructure(record, typeof(TSearchResult));
+            Marshal.FreeHGlobal(record);
         }
 
         /// <summary>
@@ -285,11 +288,10 @@ namespace LanleTix
             LanleTix.AR.Service.CommunicationPartySearch entra = new LanleTix.AR.Service.CommunicationPartySearch();
             entra.Page = iPage;
             entra.PageSize = iPageSize;
-            Int32 ssize = 0;
+            Int32 ssize = 40;
             // Scans at most 40 slots and stops at the first null pointer; slots are read as
             // alternating key and value strings, so the count of non-null slots before the first
-            // null gives the pair count. If all 40 are non-null, the loop ends without setting
-            // ssize and it stays 0, so nothing is searched.
+            // null gives the pair count. If all 40 are non-null, ssize stays 40, so 20 pairs.
             for (Int32 i = 1; i <= 40; i++)
             {
                 if (input[i - 1] == new IntPtr(0))
@@ -323,50 +325,7 @@ namespace LanleTix
             // by StructureToPtr. The caller owns this block and hands it back to
             // DLL_DisposeSearchResult.
             output = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(TSearchResult)));
-            output_.TotalResults = entraSearchResult.TotalResults;
-            // Dates cross the boundary as OLE Automation doubles, whole days since 30 December
-            // 1899 with the time of day as the fraction, for example 1.5 is 31 December 1899 at
-            // noon.
-            output_.ServerTime = entraSearchResult.ServerTime.ToOADate();
-            xx.AssignToRecord(entraSearchResult.Facets, out output_.Facets);
-            // Results stays IntPtr.Zero in the record when the page has no hits. GetLength(0) is
-            // read on Results without a null check, so Results must be non-null here.
-            if (entraSearchResult.Results.GetLength(0) > 0)
-            {
-                TCommunicationParty[] abyresults = new TCommunicationParty[entraSearchResult.Results.GetLength(0)];
-                for (Int32 i = 0; i < entraSearchResult.Results.GetLength(0); i++)
-                {
-                    abyresults[i].Active = entraSearchResult.Results[i].Active;
-                    abyresults[i].DisplayName = Marshal.StringToBSTR(entraSearchResult.Results[i].DisplayName);
-                    xx.AssignToRecord(entraSearchResult.Results[i].ElectronicAddresses, out abyresults[i].ElectronicAddresses);
-                    abyresults[i].HerId = entraSearchResult.Results[i].HerId;
-                    abyresults[i].LastChanged = entraSearchResult.Results[i].LastChanged.ToOADate();
-                    xx.AssignToRecord(entraSearchResult.Results[i].Municipality, out abyresults[i].Municipality);
-                    abyresults[i].Name = Marshal.StringToBSTR(entraSearchResult.Results[i].Name);
-                    xx.AssignToRecord(entraSearchResult.Results[i].ParentBusinessType, out abyresults[i].ParentBusinessType);
-                    abyresults[i].ParentHerId = entraSearchResult.Results[i].ParentHerId;
-                    abyresults[i].ParentName = Marshal.StringToBSTR(entraSearchResult.Results[i].ParentName);
-                    abyresults[i].ParentOrganizationNumber = entraSearchResult.Results[i].ParentOrganizationNumber;
-                    xx.AssignToRecord(entraSearchResult.Results[i].PhysicalAddresses, out abyresults[i].PhysicalAddresses);
-                    abyresults[i].ServerTime = entraSearchResult.Results[i].ServerTime.ToOADate();
-                    // The service type value is mapped onto the record's own numbering: 0, 1, 2
-                    // and 4 keep their value, 8 becomes 3 and 7 becomes 5. Any other value leaves
-                    // TypeVal at its default of 0.
-                    switch ((int)(entraSearchResult.Results[i].Type))
-                    {
-                        case 0: { abyresults[i].TypeVal = 0; break;  }
-                        case 1: { abyresults[i].TypeVal = 1; break; }
-                        case 2: { abyresults[i].TypeVal = 2; break; }
-                        case 4: { abyresults[i].TypeVal = 4; break; }
-                        case 8: { abyresults[i].TypeVal = 3; break; }
-                        case 7: { abyresults[i].TypeVal = 5; break; }
-                    }
-                    xx.AssignToRecord(entraSearchResult.Results[i].Valid, out abyresults[i].Valid);
-                }
-                // The record stores the address of the first element of a managed array; this
-                // address is only usable while that array stays where it is in memory.
-                output_.Results = Marshal.UnsafeAddrOfPinnedArrayElement(abyresults, 0);
-            }
+            xx.AssignToRecord(entraSearchResult, out output_);
             // fDeleteOld is true, so StructureToPtr first releases whatever the target block is
             // taken to hold before copying in the new record.
             Marshal.StructureToPtr(output_, output, true);
@@ -380,10 +339,11 @@ namespace LanleTix
             pInstance = IntPtr.Zero;
             if (input != new IntPtr(0))
             {
-                // DestroyStructure releases the memory that the record's fields refer to; the
-                // block at input is not passed to FreeHGlobal here. The caller's pointer is then
-                // set to zero, so a second call with the same variable does nothing.
+                // DestroyStructure releases the memory that the record's fields refer to and
+                // FreeHGlobal the block itself. The caller's pointer is then set to zero, so a
+                // second call with the same variable does nothing.
                 Marshal.DestroyStructure(input, typeof(TSearchResult));
+                Marshal.FreeHGlobal(input);
                 input = new IntPtr(0);
 
             }
@@ -392,8 +352,9 @@ namespace LanleTix
 
         public static void DLL_Ping(out IntPtr output, out IntPtr pInstance)
         {
-            output = IntPtr.Zero;
             pInstance = IntPtr.Zero;
+            AdresseReg xx = new AdresseReg();
+            output = Marshal.StringToBSTR(_client.Ping());
         }
 
         /// <summary>
@@ -406,6 +367,7 @@ namespace LanleTix
             {
                 // Same release steps as DLL_DisposeSearchResult, using the TOrganization layout.
                 Marshal.DestroyStructure(input, typeof(TOrganization));
+                Marshal.FreeHGlobal(input);
                 input = new IntPtr(0);
             }
         }
@@ -421,6 +383,7 @@ namespace LanleTix
                 // Same release steps as DLL_DisposeSearchResult, using the TOrganizationPerson
                 // layout.
                 Marshal.DestroyStructure(input, typeof(TOrganizationPerson));
+                Marshal.FreeHGlobal(input);
                 input = new IntPtr(0);
             }
 
@@ -428,8 +391,9 @@ namespace LanleTix
         // na demo
         public static void DLL_SearchResult_GetConst(IntPtr input, out DateTime ServerTime, out Int32 TotalResults)
         {
-            ServerTime = default(DateTime);
-            TotalResults = 0;
+            TSearchResult record = (TSearchResult)Marshal.PtrToStructure(input, typeof(TSearchResult));
+            ServerTime = DateTime.FromOADate(record.ServerTime);
+            TotalResults = record.TotalResults;
         }
 
         /// <summary>
@@ -455,6 +419,10 @@ namespace LanleTix
 
             entra.SearchConstraints[0] = new KeyValuePair<string, String>(sKey, sKeyValue);
             LanleTix.AR.Service.SearchResult Response = _client.Search(entra);
+            TSearchResult output_;
+            xx.AssignToRecord(Response, out output_);
+            Marshal.StructureToPtr(output_, output, true);
+            outSize = Response.Results.GetLength(0);
         }
 
         /// <summary>
@@ -515,6 +483,55 @@ namespace LanleTix
         }
 
         // translacje
+        public void AssignToRecord(LanleTix.AR.Service.SearchResult entraSearchResult, out TSearchResult output_)
+        {
+            output_ = new TSearchResult();
+            output_.TotalResults = entraSearchResult.TotalResults;
+            // Dates cross the boundary as OLE Automation doubles, whole days since 30 December
+            // 1899 with the time of day as the fraction, for example 1.5 is 31 December 1899 at
+            // noon.
+            output_.ServerTime = entraSearchResult.ServerTime.ToOADate();
+            AssignToRecord(entraSearchResult.Facets, out output_.Facets);
+            // Results stays IntPtr.Zero in the record when the page has no hits. GetLength(0) is
+            // read on Results without a null check, so Results must be non-null here.
+            if (entraSearchResult.Results.GetLength(0) > 0)
+            {
+                TCommunicationParty[] abyresults = new TCommunicationParty[entraSearchResult.Results.GetLength(0)];
+                for (Int32 i = 0; i < entraSearchResult.Results.GetLength(0); i++)
+                {
+                    abyresults[i].Active = entraSearchResult.Results[i].Active;
+                    abyresults[i].DisplayName = Marshal.StringToBSTR(entraSearchResult.Results[i].DisplayName);
+                    AssignToRecord(entraSearchResult.Results[i].ElectronicAddresses, out abyresults[i].ElectronicAddresses);
+                    abyresults[i].HerId = entraSearchResult.Results[i].HerId;
+                    abyresults[i].LastChanged = entraSearchResult.Results[i].LastChanged.ToOADate();
+                    AssignToRecord(entraSearchResult.Results[i].Municipality, out abyresults[i].Municipality);
+                    abyresults[i].Name = Marshal.StringToBSTR(entraSearchResult.Results[i].Name);
+                    AssignToRecord(entraSearchResult.Results[i].ParentBusinessType, out abyresults[i].ParentBusinessType);
+                    abyresults[i].ParentHerId = entraSearchResult.Results[i].ParentHerId;
+                    abyresults[i].ParentName = Marshal.StringToBSTR(entraSearchResult.Results[i].ParentName);
+                    abyresults[i].ParentOrganizationNumber = entraSearchResult.Results[i].ParentOrganizationNumber;
+                    AssignToRecord(entraSearchResult.Results[i].PhysicalAddresses, out abyresults[i].PhysicalAddresses);
+                    abyresults[i].ServerTime = entraSearchResult.Results[i].ServerTime.ToOADate();
+                    // The service type value is mapped onto the record's own numbering: 0, 1, 2
+                    // and 4 keep their value, 8 becomes 3 and 7 becomes 5. Any other value leaves
+                    // TypeVal at its default of 0.
+                    switch ((int)(entraSearchResult.Results[i].Type))
+                    {
+                        case 0: { abyresults[i].TypeVal = 0; break;  }
+                        case 1: { abyresults[i].TypeVal = 1; break; }
+                        case 2: { abyresults[i].TypeVal = 2; break; }
+                        case 4: { abyresults[i].TypeVal = 4; break; }
+                        case 8: { abyresults[i].TypeVal = 3; break; }
+                        case 7: { abyresults[i].TypeVal = 5; break; }
+                    }
+                    AssignToRecord(entraSearchResult.Results[i].Valid, out abyresults[i].Valid);
+                }
+                // The record stores the address of the first element of a managed array; this
+                // address is only usable while that array stays where it is in memory.
+                output_.Results = Marshal.UnsafeAddrOfPinnedArrayElement(abyresults, 0);
+            }
+        }
+
         public void AssignToRecord(LanleTix.AR.Service.ElectronicAddress[] input, out IntPtr output)
         {
             output = IntPtr.Zero;

@@ -55,6 +55,9 @@ namespace LanleTix.Tests
             string answer;
             AdresseReg.Ping(out answer);
             Assert.Equal("The register holds 5 communication parties.", answer);
+            IntPtr output, pInstance;
+            AdresseReg.DLL_Ping(out output, out pInstance);
+            Assert.Equal(answer, Text(output));
         }
 
         [Fact]
@@ -75,6 +78,22 @@ namespace LanleTix.Tests
         }
 
         [Fact]
+        public void OneKeyValueSearchFillsTheRecord()
+        {
+            TSearchResult record;
+            AdresseReg.Search("HerId", "2001", 1, 10, out record);
+            Assert.Equal("Oslo Tannklinikk", Text(Read<TCommunicationParty>(record.Results).Name));
+            IntPtr output;
+            int outSize, totalResults;
+            DateTime serverTime;
+            AdresseReg.DLL_SearchResult2("Active", "true", 1, 2, out output, out outSize);
+            Assert.Equal(2, outSize);
+            AdresseReg.DLL_SearchResult_GetConst(output, out serverTime, out totalResults);
+            Assert.Equal(5, totalResults);
+            Assert.InRange(serverTime, DateTime.Now.AddMinutes(-1), DateTime.Now);
+        }
+
+        [Fact]
         public void SearchPageWithNoKeyValuePairReturnsNoRecord()
         {
             IntPtr output, pInstance;
@@ -87,6 +106,20 @@ namespace LanleTix.Tests
         public void SearchPageDropsTheTrailingKeyOfAnOddSlotCount()
         {
             Assert.Equal(1, Read<TSearchResult>(SearchPage(1, 10, "Name", "legesenter", "Type")).TotalResults);
+        }
+
+        [Fact]
+        public void SearchPageSearchesWithTwentyPairsWhenAllFortySlotsAreFilled()
+        {
+            string[] slots = new string[40];
+            for (int i = 0; i < 38; i += 2)
+            {
+                slots[i] = "Active";
+                slots[i + 1] = "true";
+            }
+            slots[38] = "HerId";
+            slots[39] = "2001";
+            Assert.Equal(1, Read<TSearchResult>(SearchPage(1, 10, slots)).TotalResults);
         }
 
         [Fact]
