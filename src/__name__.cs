@@ -240,6 +240,12 @@ namespace LanleTix
         /// so every call goes through the most recently built client.
         /// </summary>
         private static LanleTix.AR.Service.CommunicationPartyServiceClient _client;
+        /// <summary>
+        /// The release of the nested arrays and BSTRs behind each record handed out, run by the
+        /// DLL_Dispose* functions; nested collects them while this instance builds a record.
+        /// </summary>
+        private static Dictionary<IntPtr, Action> _nested = new Dictionary<IntPtr, Action>();
+        private Action nested;
         private static Int32 tesciak;
 
 
@@ -258,6 +264,8 @@ namespace LanleTix
             Int32 size;
             DLL_SearchResult2(sKey, sKeyValue, iPage, iPageSize, out record, out size);
             output = (TSearchResult)Marshal.PtrToStructure(record, typeof(TSearchResult));
+            // The copy in output keeps pointing at the nested memory, so only the block goes.
+            _nested.Remove(record);
             Marshal.FreeHGlobal(record);
         }
 
@@ -329,6 +337,7 @@ namespace LanleTix
             // fDeleteOld is true, so StructureToPtr first releases whatever the target block is
             // taken to hold before copying in the new record.
             Marshal.StructureToPtr(output_, output, true);
+            _nested[output] = xx.nested;
         }
 
         /// <summary>
@@ -339,10 +348,12 @@ namespace LanleTix
             pInstance = IntPtr.Zero;
             if (input != new IntPtr(0))
             {
-                // DestroyStructure releases the memory that the record's fields refer to and
-                // FreeHGlobal the block itself. The caller's pointer is then set to zero, so a
-                // second call with the same variable does nothing.
+                // The fields are raw pointers, so DestroyStructure releases nothing behind them;
+                // ReleaseNested frees the nested arrays and BSTRs and FreeHGlobal the block itself.
+                // The caller's pointer is then set to zero, so a second call with the same
+                // variable does nothing.
                 Marshal.DestroyStructure(input, typeof(TSearchResult));
+                ReleaseNested(input);
                 Marshal.FreeHGlobal(input);
                 input = new IntPtr(0);
 
@@ -367,6 +378,7 @@ namespace LanleTix
             {
                 // Same release steps as DLL_DisposeSearchResult, using the TOrganization layout.
                 Marshal.DestroyStructure(input, typeof(TOrganization));
+                ReleaseNested(input);
                 Marshal.FreeHGlobal(input);
                 input = new IntPtr(0);
             }
@@ -383,11 +395,22 @@ namespace LanleTix
                 // Same release steps as DLL_DisposeSearchResult, using the TOrganizationPerson
                 // layout.
                 Marshal.DestroyStructure(input, typeof(TOrganizationPerson));
+                ReleaseNested(input);
                 Marshal.FreeHGlobal(input);
                 input = new IntPtr(0);
             }
 
         }
+        private static void ReleaseNested(IntPtr record)
+        {
+            Action release;
+            if (_nested.TryGetValue(record, out release))
+            {
+                _nested.Remove(record);
+                if (release != null) release();
+            }
+        }
+
         // na demo
         public static void DLL_SearchResult_GetConst(IntPtr input, out DateTime ServerTime, out Int32 TotalResults)
         {
@@ -422,6 +445,7 @@ namespace LanleTix
             TSearchResult output_;
             xx.AssignToRecord(Response, out output_);
             Marshal.StructureToPtr(output_, output, true);
+            _nested[output] = xx.nested;
             outSize = Response.Results.GetLength(0);
         }
 
@@ -442,6 +466,7 @@ namespace LanleTix
             output = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(TOrganization)));
 
             Marshal.StructureToPtr(entraDLL, output, true);
+            _nested[output] = xx.nested;
         }
 
 
@@ -458,6 +483,7 @@ namespace LanleTix
             output = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(TOrganizationPerson)));
 
             Marshal.StructureToPtr(entraDLL, output, true);
+            _nested[output] = xx.nested;
         }
 
         public static void DLL_GetDepartmentDetails(Int32 iHerId, out IntPtr output, out IntPtr pInstance)
@@ -470,6 +496,7 @@ namespace LanleTix
             output = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(TOrganization)));
 
             Marshal.StructureToPtr(entraDLL, output, true);
+            _nested[output] = xx.nested;
         }
 
         public static void TestArray([MarshalAs(UnmanagedType.LPArray, SizeConst = 40)] IntPtr[] input)
@@ -480,6 +507,25 @@ namespace LanleTix
             xxs = Marshal.PtrToStringUni(input[1]);
             xxs = Marshal.PtrToStringUni(input[2]);
             xxs = Marshal.PtrToStringUni(input[3]);
+        }
+
+        // A BSTR released with the record.
+        private IntPtr ToBSTR(String input)
+        {
+            IntPtr output = Marshal.StringToBSTR(input);
+            nested += () => Marshal.FreeBSTR(output);
+            return output;
+        }
+
+        // The records copied into a block from the global allocator, released with the record.
+        private IntPtr ToNative<T>(T[] input)
+        {
+            Int32 size = Marshal.SizeOf(typeof(T));
+            IntPtr output = Marshal.AllocHGlobal(size * input.Length);
+            for (Int32 i = 0; i < input.Length; i++)
+                Marshal.StructureToPtr(input[i], output + i * size, false);
+            nested += () => Marshal.FreeHGlobal(output);
+            return output;
         }
 
         // translacje
@@ -500,15 +546,15 @@ namespace LanleTix
                 for (Int32 i = 0; i < entraSearchResult.Results.GetLength(0); i++)
                 {
                     abyresults[i].Active = entraSearchResult.Results[i].Active;
-                    abyresults[i].DisplayName = Marshal.StringToBSTR(entraSearchResult.Results[i].DisplayName);
+                    abyresults[i].DisplayName = ToBSTR(entraSearchResult.Results[i].DisplayName);
                     AssignToRecord(entraSearchResult.Results[i].ElectronicAddresses, out abyresults[i].ElectronicAddresses);
                     abyresults[i].HerId = entraSearchResult.Results[i].HerId;
                     abyresults[i].LastChanged = entraSearchResult.Results[i].LastChanged.ToOADate();
                     AssignToRecord(entraSearchResult.Results[i].Municipality, out abyresults[i].Municipality);
-                    abyresults[i].Name = Marshal.StringToBSTR(entraSearchResult.Results[i].Name);
+                    abyresults[i].Name = ToBSTR(entraSearchResult.Results[i].Name);
                     AssignToRecord(entraSearchResult.Results[i].ParentBusinessType, out abyresults[i].ParentBusinessType);
                     abyresults[i].ParentHerId = entraSearchResult.Results[i].ParentHerId;
-                    abyresults[i].ParentName = Marshal.StringToBSTR(entraSearchResult.Results[i].ParentName);
+                    abyresults[i].ParentName = ToBSTR(entraSearchResult.Results[i].ParentName);
                     abyresults[i].ParentOrganizationNumber = entraSearchResult.Results[i].ParentOrganizationNumber;
                     AssignToRecord(entraSearchResult.Results[i].PhysicalAddresses, out abyresults[i].PhysicalAddresses);
                     abyresults[i].ServerTime = entraSearchResult.Results[i].ServerTime.ToOADate();
@@ -526,9 +572,9 @@ namespace LanleTix
                     }
                     AssignToRecord(entraSearchResult.Results[i].Valid, out abyresults[i].Valid);
                 }
-                // The record stores the address of the first element of a managed array; this
-                // address is only usable while that array stays where it is in memory.
-                output_.Results = Marshal.UnsafeAddrOfPinnedArrayElement(abyresults, 0);
+                // The records are copied into a block of their own, so the address stays valid
+                // when the collector moves or frees the managed array.
+                output_.Results = ToNative(abyresults);
             }
         }
 
@@ -541,12 +587,12 @@ namespace LanleTix
                 for (Int32 i = 0; i < input.GetLength(0); i++)
                 {
                     // przepisz kwerend odpowiedzi
-                    outIntPtr[i].Address = Marshal.StringToBSTR(input[i].Address);
+                    outIntPtr[i].Address = ToBSTR(input[i].Address);
                     outIntPtr[i].LastChanged = input[i].LastChanged.ToOADate();
-                    outIntPtr[i].TypeCodeValue = Marshal.StringToBSTR(input[i].TypeCodeValue);
+                    outIntPtr[i].TypeCodeValue = ToBSTR(input[i].TypeCodeValue);
 
                 }
-                output = Marshal.UnsafeAddrOfPinnedArrayElement(outIntPtr, 0);
+                output = ToNative(outIntPtr);
 
             }
 
@@ -562,15 +608,15 @@ namespace LanleTix
                 for (Int32 i = 0; i < input.GetLength(0); i++)
                 {
                     // przepisz kwerend odpowiedzi
-                    outIntPtr[i].City = Marshal.StringToBSTR(input[i].City);
-                    outIntPtr[i].Description = Marshal.StringToBSTR(input[i].Description);
+                    outIntPtr[i].City = ToBSTR(input[i].City);
+                    outIntPtr[i].Description = ToBSTR(input[i].Description);
                     outIntPtr[i].LastChanged = input[i].LastChanged.ToOADate();
                     outIntPtr[i].PostalCode = input[i].PostalCode;
-                    outIntPtr[i].Postbox = Marshal.StringToBSTR(input[i].Postbox);
-                    outIntPtr[i].StreetAddress = Marshal.StringToBSTR(input[i].StreetAddress);
-                    outIntPtr[i].TypeCodeValue = Marshal.StringToBSTR(input[i].TypeCodeValue);
+                    outIntPtr[i].Postbox = ToBSTR(input[i].Postbox);
+                    outIntPtr[i].StreetAddress = ToBSTR(input[i].StreetAddress);
+                    outIntPtr[i].TypeCodeValue = ToBSTR(input[i].TypeCodeValue);
                 }
-                output = Marshal.UnsafeAddrOfPinnedArrayElement(outIntPtr, 0);
+                output = ToNative(outIntPtr);
             }
         }
 
@@ -594,12 +640,12 @@ namespace LanleTix
                 for (Int32 i = 0; i < input.GetLength(0); i++)
                 {
                     // przepisz kwerend odpowiedzi
-                    outIntPtr[i].CodeValue = Marshal.StringToBSTR(input[i].CodeValue);
-                    outIntPtr[i].Name = Marshal.StringToBSTR(input[i].Name);
+                    outIntPtr[i].CodeValue = ToBSTR(input[i].CodeValue);
+                    outIntPtr[i].Name = ToBSTR(input[i].Name);
                     AssignToRecord(input[i].Entries, out outIntPtr[i].Entries);
 
                 }
-                output = Marshal.UnsafeAddrOfPinnedArrayElement(outIntPtr, 0);
+                output = ToNative(outIntPtr);
             }
         }
 
@@ -613,12 +659,12 @@ namespace LanleTix
                 {
                     // przepisz kwerend odpowiedzi
                     outIntPtr[i].Hits = input[i].Hits;
-                    outIntPtr[i].Text = Marshal.StringToBSTR(input[i].Text);
-                    outIntPtr[i].TypeVal = Marshal.StringToBSTR(input[i].Type);
-                    outIntPtr[i].Value = Marshal.StringToBSTR(input[i].Value);
+                    outIntPtr[i].Text = ToBSTR(input[i].Text);
+                    outIntPtr[i].TypeVal = ToBSTR(input[i].Type);
+                    outIntPtr[i].Value = ToBSTR(input[i].Value);
 
                 }
-                output = Marshal.UnsafeAddrOfPinnedArrayElement(outIntPtr, 0);
+                output = ToNative(outIntPtr);
             }
 
         }
@@ -632,10 +678,10 @@ namespace LanleTix
             if (input != null)
             {
                 // struct TCode
-                output.CodeText = Marshal.StringToBSTR(input.CodeText);
-                output.CodeValue = Marshal.StringToBSTR(input.CodeValue);
+                output.CodeText = ToBSTR(input.CodeText);
+                output.CodeValue = ToBSTR(input.CodeValue);
                 output.OID = input.OID;
-                output.SimpleType = Marshal.StringToBSTR(input.SimpleType);
+                output.SimpleType = ToBSTR(input.SimpleType);
             }
         }
         public void AssignToRecord(LanleTix.AR.Service.Organization input, out TOrganization output)
@@ -667,9 +713,9 @@ namespace LanleTix
                     AssignToRecord(input[i].Organizations, out outIntPtr[i].Organizations);
                     AssignToRecord(input[i].Person, out outIntPtr[i].Person);
                     AssignToRecord(input[i].Properties, out outIntPtr[i].Properties);
-                    outIntPtr[i].Title = Marshal.StringToBSTR(input[i].Title);
+                    outIntPtr[i].Title = ToBSTR(input[i].Title);
                 }
-                output = Marshal.UnsafeAddrOfPinnedArrayElement(outIntPtr, 0);
+                output = ToNative(outIntPtr);
             }
         }
 
@@ -690,7 +736,7 @@ namespace LanleTix
                     AssignToRecord(input[i].Services, out outIntPtr[i].Services);
 
                 }
-                output = Marshal.UnsafeAddrOfPinnedArrayElement(outIntPtr, 0);
+                output = ToNative(outIntPtr);
             }
         }
 
@@ -702,11 +748,11 @@ namespace LanleTix
                 output.BirthDate = input.BirthDate.ToOADate();
                 AssignToRecord(input.CitizenId, out output.CitizenId);
 
-                output.FirstName = Marshal.StringToBSTR(input.FirstName);
+                output.FirstName = ToBSTR(input.FirstName);
                 AssignToRecord(input.HPRInformation, out output.HPRInformation);
                 output.LastChanged = input.LastChanged.ToOADate();
-                output.LastName = Marshal.StringToBSTR(input.LastName);
-                output.MiddleName = Marshal.StringToBSTR(input.MiddleName);
+                output.LastName = ToBSTR(input.LastName);
+                output.MiddleName = ToBSTR(input.MiddleName);
                 AssignToRecord(input.Sex, out output.Sex);
             }
         }
@@ -725,7 +771,7 @@ namespace LanleTix
                     // przepisz kwerend odpowiedzi
                     AssignToRecord(input[i], out outIntPtr[i]);
                 }
-                output = Marshal.UnsafeAddrOfPinnedArrayElement(outIntPtr, 0);
+                output = ToNative(outIntPtr);
             }
         }
 
@@ -745,7 +791,7 @@ namespace LanleTix
                     // przepisz kwerend odpowiedzi
                     AssignToRecord(input[i], out outIntPtr[i]);
                 }
-                output = Marshal.UnsafeAddrOfPinnedArrayElement(outIntPtr, 0);
+                output = ToNative(outIntPtr);
             }
         }
         public void AssignToRecord(LanleTix.AR.Service.Department input, out TDepartment output)
@@ -772,7 +818,7 @@ namespace LanleTix
                     AssignToRecord(input[i], out outIntPtr[i]);
 
                 }
-                output = Marshal.UnsafeAddrOfPinnedArrayElement(outIntPtr, 0);
+                output = ToNative(outIntPtr);
             }
         }
 
@@ -784,7 +830,7 @@ namespace LanleTix
             {
                 // struct TService
                 AssignToRecord(input.Code, out output.Code);
-                output.LocationDescription = Marshal.StringToBSTR(input.LocationDescription);
+                output.LocationDescription = ToBSTR(input.LocationDescription);
 
             }
         }
@@ -801,7 +847,7 @@ namespace LanleTix
             {
                 // struct TCitizenId
                 AssignToRecord(input.CitizenIdType, out output.CitizenIdType);
-                output.Id = Marshal.StringToBSTR(input.Id);
+                output.Id = ToBSTR(input.Id);
                 AssignToRecord(input.Sex, out output.Sex);
             }
         }
@@ -814,7 +860,7 @@ namespace LanleTix
             if (input != null)
             {
                 AssignToRecord(input.Authorizations, out output.Authorizations);
-                output.HPRNo = Marshal.StringToBSTR(input.HPRNo);
+                output.HPRNo = ToBSTR(input.HPRNo);
                 output.LastChanged = input.LastChanged.ToOADate();
             }
         }
@@ -834,7 +880,7 @@ namespace LanleTix
                     AssignToRecord(input[i], out outIntPtr[i]);
 
                 }
-                output = Marshal.UnsafeAddrOfPinnedArrayElement(outIntPtr, 0);
+                output = ToNative(outIntPtr);
             }
         }
 
@@ -881,7 +927,7 @@ namespace LanleTix
                     AssignToRecord(input[i], out outIntPtr[i]);
 
                 }
-                output = Marshal.UnsafeAddrOfPinnedArrayElement(outIntPtr, 0);
+                output = ToNative(outIntPtr);
             }
         }
 
@@ -905,7 +951,7 @@ namespace LanleTix
                 AssignToRecord(input.Organizations, out output.Organizations);
                 AssignToRecord(input.Person, out output.Person);
                 AssignToRecord(input.Properties, out output.Properties);
-                output.Title = Marshal.StringToBSTR(input.Title);
+                output.Title = ToBSTR(input.Title);
             }
         }
 

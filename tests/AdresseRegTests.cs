@@ -64,6 +64,9 @@ namespace LanleTix.Tests
         public void SearchPageGivesTheMatchesAsNativeRecords()
         {
             TSearchResult result = Read<TSearchResult>(SearchPage(1, 10, "Name", "LEGESENTER"));
+            // The records must outlast the collector's moving and reuse of managed memory.
+            for (int i = 0; i < 100000; i++) GC.KeepAlive(new string('x', 20));
+            GC.Collect();
             Assert.Equal(1, result.TotalResults);
             TCommunicationParty party = Read<TCommunicationParty>(result.Results);
             Assert.Equal("Bergen Legesenter", Text(party.Name));
