@@ -1002,11 +1002,12 @@ namespace LanleTix
 
 
         /// <summary>
-        /// Every construction replaces the static client. The user name and password are read from
-        /// the appSettings keys "username" and "password"; a missing key gives null.
+        /// Every construction aborts the static client and replaces it. The user name and password
+        /// are read from the appSettings keys "username" and "password"; a missing key gives null.
         /// </summary>
         public AdresseReg()
         {
+            if (_client != null) _client.Abort();
             _client = new LanleTix.AR.Service.CommunicationPartyServiceClient();
             _client.ClientCredentials.UserName.UserName = System.Configuration.ConfigurationManager.AppSettings["username"];
             _client.ClientCredentials.UserName.Password = System.Configuration.ConfigurationManager.AppSettings["password"];
