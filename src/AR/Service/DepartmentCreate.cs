@@ -47,14 +47,11 @@ namespace LanleTix.AR.Service {
             }
 
             set {
-                bool flag1 = global::System.Object.ReferenceEquals(this.BusinessTypeField, value);
-                DepartmentCreate dep1 = this;
-
-                if ((flag1 != true)) {
+                if ((global::System.Object.ReferenceEquals(this.BusinessTypeField, value) != true)) {
                 
                     this.BusinessTypeField = value;
                     
-                    dep1.RaisePropertyChanged("BusinessType");
+                    this.RaisePropertyChanged("BusinessType");
                 }
             }
         }
@@ -66,15 +63,11 @@ namespace LanleTix.AR.Service {
             }
 
             set {
-                bool flag1 = global::System.Object.ReferenceEquals(this.DisplayNameField, value);
-
-                DepartmentCreate dep2 = this;
-
-                if ((flag1 != true)) {
+                if ((global::System.Object.ReferenceEquals(this.DisplayNameField, value) != true)) {
                 
                     this.DisplayNameField = value;
 
-                    dep2.RaisePropertyChanged("DisplayName");
+                    this.RaisePropertyChanged("DisplayName");
                 }
             }
         }
@@ -86,16 +79,11 @@ namespace LanleTix.AR.Service {
             }
 
             set {
-                bool flag1 = global::System.Object.ReferenceEquals(this.ElectronicAddressesField, value);
-
-                DepartmentCreate dep3 = this;
-
-
-                if ((flag1 != true)) {
+                if ((global::System.Object.ReferenceEquals(this.ElectronicAddressesField, value) != true)) {
                 
                     this.ElectronicAddressesField = value;
                     
-                    dep3.RaisePropertyChanged("ElectronicAddresses");
+                    this.RaisePropertyChanged("ElectronicAddresses");
                 }
             }
         }
@@ -107,15 +95,11 @@ namespace LanleTix.AR.Service {
             }
 
             set {
-                bool flag1 = int.Equals(this.ParentHerIdField, value);
-                DepartmentCreate dep4 = this;
-
-
-                if ((flag1 != true)) {
+                if ((int.Equals(this.ParentHerIdField, value) != true)) {
 
                     this.ParentHerIdField = value;
 
-                    dep4.RaisePropertyChanged("ParentHerId");
+                    this.RaisePropertyChanged("ParentHerId");
                 }
             }
         }
@@ -127,16 +111,11 @@ namespace LanleTix.AR.Service {
             }
 
             set {
-                bool flag1 = global::System.Object.ReferenceEquals(this.PhysicalAddressesField, value);
-
-                DepartmentCreate dep5 = this;
-
-
-                if ((flag1 != true)) {
+                if ((global::System.Object.ReferenceEquals(this.PhysicalAddressesField, value) != true)) {
                 
                     this.PhysicalAddressesField = value;
                     
-                    dep5.RaisePropertyChanged("PhysicalAddresses");
+                    this.RaisePropertyChanged("PhysicalAddresses");
                 }
             }
         }
@@ -148,15 +127,11 @@ namespace LanleTix.AR.Service {
             }
 
             set {
-                bool flag1 = global::System.Object.ReferenceEquals(this.ValidField, value);
-
-                DepartmentCreate dep6 = this;
-
-                if ((flag1 != true)) {
+                if ((global::System.Object.ReferenceEquals(this.ValidField, value) != true)) {
                 
                     this.ValidField = value;
                     
-                    dep6.RaisePropertyChanged("Valid");
+                    this.RaisePropertyChanged("Valid");
                 }
             }
         }
