@@ -561,14 +561,14 @@ namespace LanleTix
                     // The service type value is mapped onto the record's own numbering: 0, 1, 2
                     // and 4 keep their value, 8 becomes 3 and 7 becomes 5. Any other value leaves
                     // TypeVal at its default of 0.
-                    switch ((int)(entraSearchResult.Results[i].Type))
+                    switch (entraSearchResult.Results[i].Type)
                     {
-                        case 0: { abyresults[i].TypeVal = 0; break;  }
-                        case 1: { abyresults[i].TypeVal = 1; break; }
-                        case 2: { abyresults[i].TypeVal = 2; break; }
-                        case 4: { abyresults[i].TypeVal = 4; break; }
-                        case 8: { abyresults[i].TypeVal = 3; break; }
-                        case 7: { abyresults[i].TypeVal = 5; break; }
+                        case LanleTix.AR.Service.CommunicationPartyType.None: { abyresults[i].TypeVal = (Int32)TCommunicationPartyType.None; break; }
+                        case LanleTix.AR.Service.CommunicationPartyType.Person: { abyresults[i].TypeVal = (Int32)TCommunicationPartyType.Person; break; }
+                        case LanleTix.AR.Service.CommunicationPartyType.Organization: { abyresults[i].TypeVal = (Int32)TCommunicationPartyType.Organization; break; }
+                        case LanleTix.AR.Service.CommunicationPartyType.Service: { abyresults[i].TypeVal = (Int32)TCommunicationPartyType.Service; break; }
+                        case LanleTix.AR.Service.CommunicationPartyType.Department: { abyresults[i].TypeVal = (Int32)TCommunicationPartyType.Department; break; }
+                        case LanleTix.AR.Service.CommunicationPartyType.All: { abyresults[i].TypeVal = (Int32)TCommunicationPartyType.All; break; }
                     }
                     AssignToRecord(entraSearchResult.Results[i].Valid, out abyresults[i].Valid);
                 }
