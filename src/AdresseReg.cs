@@ -254,7 +254,7 @@ namespace LanleTix
         {
             // Creating an instance is what sets up _client; calling before this point would find
             // it unset.
-            AdresseReg xx = new AdresseReg();
+            AdresseReg adresseReg = new AdresseReg();
             output = _client.Ping();
         }
 
@@ -288,7 +288,7 @@ namespace LanleTix
         {
             output = IntPtr.Zero;
             pInstance = IntPtr.Zero;
-            AdresseReg xx = new AdresseReg();
+            AdresseReg adresseReg = new AdresseReg();
             // Page numbers below 1 become 1 and page sizes below 1 become 50, so the request never
             // carries a zero or negative page value.
             if (iPage < 1) iPage = 1;
@@ -333,11 +333,11 @@ namespace LanleTix
             // by StructureToPtr. The caller owns this block and hands it back to
             // DLL_DisposeSearchResult.
             output = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(TSearchResult)));
-            xx.AssignToRecord(entraSearchResult, out output_);
+            adresseReg.AssignToRecord(entraSearchResult, out output_);
             // fDeleteOld is true, so StructureToPtr first releases whatever the target block is
             // taken to hold before copying in the new record.
             Marshal.StructureToPtr(output_, output, true);
-            _nested[output] = xx.nested;
+            _nested[output] = adresseReg.nested;
         }
 
         /// <summary>
@@ -364,7 +364,7 @@ namespace LanleTix
         public static void DLL_Ping(out IntPtr output, out IntPtr pInstance)
         {
             pInstance = IntPtr.Zero;
-            AdresseReg xx = new AdresseReg();
+            AdresseReg adresseReg = new AdresseReg();
             output = Marshal.StringToBSTR(_client.Ping());
         }
 
@@ -427,7 +427,7 @@ namespace LanleTix
             out IntPtr output, out Int32 outSize)
         {
             outSize = 0;
-            AdresseReg xx = new AdresseReg();
+            AdresseReg adresseReg = new AdresseReg();
             output = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(TSearchResult)));
 
             if (iPage < 1) iPage = 1;
@@ -443,9 +443,9 @@ namespace LanleTix
             entra.SearchConstraints[0] = new KeyValuePair<string, String>(sKey, sKeyValue);
             LanleTix.AR.Service.SearchResult Response = _client.Search(entra);
             TSearchResult output_;
-            xx.AssignToRecord(Response, out output_);
+            adresseReg.AssignToRecord(Response, out output_);
             Marshal.StructureToPtr(output_, output, true);
-            _nested[output] = xx.nested;
+            _nested[output] = adresseReg.nested;
             outSize = Response.Results.GetLength(0);
         }
 
@@ -455,18 +455,18 @@ namespace LanleTix
         public static void DLL_GetOrganizationDetails(Int32 iHerId, out IntPtr output, out IntPtr pInstance)
         {
             pInstance = IntPtr.Zero;
-            AdresseReg xx = new AdresseReg();
-            // Building xx first creates a new shared _client with credentials from the config
+            AdresseReg adresseReg = new AdresseReg();
+            // Building adresseReg first creates a new shared _client with credentials from the config
             // file; this call then uses that client.
             LanleTix.AR.Service.Organization entra = _client.GetOrganizationDetails(iHerId);
             TOrganization entraDLL = new TOrganization();
-            xx.AssignToRecord(entra, out entraDLL);
+            adresseReg.AssignToRecord(entra, out entraDLL);
             // The record is built in managed memory first and then copied into a fresh unmanaged
             // block that the caller releases with DLL_DisposeOrganization.
             output = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(TOrganization)));
 
             Marshal.StructureToPtr(entraDLL, output, true);
-            _nested[output] = xx.nested;
+            _nested[output] = adresseReg.nested;
         }
 
 
@@ -476,27 +476,27 @@ namespace LanleTix
         public static void DLL_GetOrganizationPersonDetails(Int32 iHerId, out IntPtr output, out IntPtr pInstance)
         {
             pInstance = IntPtr.Zero;
-            AdresseReg xx = new AdresseReg();
+            AdresseReg adresseReg = new AdresseReg();
             LanleTix.AR.Service.OrganizationPerson entra = _client.GetOrganizationPersonDetails(iHerId);
             TOrganizationPerson entraDLL = new TOrganizationPerson();
-            xx.AssignToRecord(entra, out entraDLL);
+            adresseReg.AssignToRecord(entra, out entraDLL);
             output = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(TOrganizationPerson)));
 
             Marshal.StructureToPtr(entraDLL, output, true);
-            _nested[output] = xx.nested;
+            _nested[output] = adresseReg.nested;
         }
 
         public static void DLL_GetDepartmentDetails(Int32 iHerId, out IntPtr output, out IntPtr pInstance)
         {
             pInstance = IntPtr.Zero;
-            AdresseReg xx = new AdresseReg();
+            AdresseReg adresseReg = new AdresseReg();
             LanleTix.AR.Service.Department entra = _client.GetDepartmentDetails(iHerId);
             TDepartment entraDLL = new TDepartment();
-            xx.AssignToRecord(entra, out entraDLL);
+            adresseReg.AssignToRecord(entra, out entraDLL);
             output = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(TOrganization)));
 
             Marshal.StructureToPtr(entraDLL, output, true);
-            _nested[output] = xx.nested;
+            _nested[output] = adresseReg.nested;
         }
 
         public static void TestArray([MarshalAs(UnmanagedType.LPArray, SizeConst = 40)] IntPtr[] input)
